@@ -95,7 +95,7 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
     }
     /// <summary>
     /// Builds a dotted path by walking up the owners until the top container or the model root is
-    /// reached; the recursion stops there.
+    /// reached; the recursion stops there, and the part reached is given by its BrowsePath.
     /// </summary>
     public string GetOptixPathByNode(IUANode inputNode, string topContainer)
     {
@@ -106,11 +106,11 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
         }
         if (parent.ToString() != topContainer && parent.ToString() != inputNode.GetModel().BrowseName)
         {
-            return parent.BrowsePath + '.' + GetOptixPathByNode(parent, topContainer);
+            return GetOptixPathByNode(parent, topContainer) + '.' + inputNode.BrowseName;
         }
         else
         {
-            return inputNode.BrowseName;
+            return inputNode.BrowsePath;
         }
     }
 

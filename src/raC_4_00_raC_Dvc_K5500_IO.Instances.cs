@@ -1,0 +1,7 @@
+/// <summary>
+/// The IO page's static children belong to the HMI design, which is not among the sources.
+/// </summary>
+public partial class raC_4_00_raC_Dvc_K5500_IO
+{
+    partial void raC_4_00_raC_Dvc_K5500_IO_InstantiateAutoCreatedStaticInstances();
+}

@@ -150,14 +150,14 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
                     if(currentDB == "KINETIX_Primer_Integration::raC_4_00_raC_Dvc_K5500_Help" || currentDB == "raC_4_00_raC_Dvc_K5500_Help")
                     {
                         // Seven owner levels up, the dialog is looked up by a fixed project path,
-                        // so the button must sit at exactly that depth.
-                        var helpNode = item.Owner.Owner.Owner.Owner.Owner.Owner.Owner.Get("Project/UI/DialogBoxes/MainDB_2fK5500_Navigation/Help") as FTOptix.UI.DialogBox;
-                        helpNode.Close();
+                        // so the button must sit at exactly that depth; elsewhere nothing is closed.
+                        var helpNode = item.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Get("Project/UI/DialogBoxes/MainDB_2fK5500_Navigation/Help") as FTOptix.UI.DialogBox;
+                        helpNode?.Close();
                     }
                     if(currentDB == "KINETIX_Primer_Integration::raC_4_00_raC_Dvc_K5500_Faceplate" || currentDB == "raC_4_00_raC_Dvc_K5500_Faceplate")
                     {
-                        var Faceplate = item.Owner.Owner.Owner.Owner.Owner.Owner.Owner.Get("Project/UI/DialogBoxes/MainDB_2fK5500_Navigation/Faceplate") as FTOptix.UI.DialogBox;
-                        Faceplate.Close();
+                        var Faceplate = item.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Get("Project/UI/DialogBoxes/MainDB_2fK5500_Navigation/Faceplate") as FTOptix.UI.DialogBox;
+                        Faceplate?.Close();
                     }   
                 }
 

@@ -46,6 +46,13 @@ public class NavigationTests
         logic.NavTag();
         Assert.Equal(page.NodeId, TargetPanel(logic).EmbeddedNodeNodeId);
         Assert.Equal(page.NodeId, Stored(logic));
+
+        // Fewer than seven owners above the button: no dialog is found, the page is still shown.
+        var shallow = Host.Chain(root, "Project/UI").Add<raSDK1_BtnBase>("Button");
+        shallow.CurrentDB = "raC_4_00_raC_Dvc_K5500_Faceplate";
+        var near = Host.Widget<raSDK1_NL_NavUsingTag>(shallow.Add<raC_4_00_raC_Dvc_K5500_GS_NavText>("NavText"), "IO", page.NodeId);
+        near.NavTag();
+        Assert.Equal(page.NodeId, TargetPanel(near).EmbeddedNodeNodeId);
         Assert.Equal(new[] { $"Info: {Dialogs}/Help closed" }, Closed());
     }
 
@@ -96,6 +103,14 @@ public class NavigationTests
         logic.NavSuffix();
         Assert.Equal(page.NodeId, TargetPanel(logic).EmbeddedNodeNodeId);
         Assert.Equal(page.NodeId, Stored(logic));
+
+        // One level deeper, no dialog stands at the fixed path: nothing closes, the page is still shown.
+        var deeper = buttons.Add<Item>("Group").Add<raSDK1_BtnBase>("Button");
+        deeper.CurrentDB = "raC_4_00_raC_Dvc_K5500_Help";
+        var deep = Host.Widget<raSDK1_NL_NavUsingSuffix_Extension>(deeper, "IO", page.NodeId);
+        deep.NavSuffix();
+        Assert.Equal(page.NodeId, TargetPanel(deep).EmbeddedNodeNodeId);
+        Assert.Empty(Closed());
     }
 
     [Fact]

@@ -26,7 +26,7 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
     {
         // The node holding the suffix is two levels up, because this logic sits under the
         // DataDisplayVkb, which sits under the button.
-        IUANode targetNode = (IUANode)Owner.Owner;
+        IUANode targetNode = Owner.Owner;
 
         string endPath = targetNode.GetVariable("Browsename").Value;   
             // Ensure inputNode is of DataDisplayVkb type
@@ -57,7 +57,7 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
             // Any open help or faceplate dialog up the owner chain is closed before the embedded
             // page changes.
             CloseCurrentDB(this.Owner.Owner);
-            targetWindow.EmbeddedNodeNodeId = (NodeId)navigationArgs.NewNodeId;
+            targetWindow.EmbeddedNodeNodeId = navigationArgs.NewNodeId;
 
             //get Owner base path and subtract Model in beginning
             string fullOptixPath = GetOptixPathByNode(this.Owner.Owner, "");

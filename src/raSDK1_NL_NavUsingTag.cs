@@ -22,7 +22,7 @@ public class raSDK1_NL_NavUsingTag : BaseNetLogic
     [ExportMethod]
     public void NavTag()
         {
-            IUANode targetNode = (IUANode) Owner.Owner;
+            IUANode targetNode = Owner.Owner;
             
             string OptixPath = targetNode.GetVariable("Browsename").Value;
             

@@ -42,14 +42,14 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
                 NewNodeId = Owner.GetVariable("NodeId").Value
             };
             //Determine Target Window
-            var target = dataDisplayVkb.GetVariable("TargetWindow").Value;
+            var targetWindowValue = dataDisplayVkb.GetVariable("TargetWindow").Value;
             // A null TargetWindow means the panel is looked up beside the DataDisplayVkb instead
             // of beneath it.
-            var targetWindow = target == null
+            var targetPanel = targetWindowValue == null
                 ? dataDisplayVkb.Owner.Get<FTOptix.UI.Panel>("TargetPanel")
                 : dataDisplayVkb.Get<FTOptix.UI.Panel>("TargetPanel");
 
-            if (targetWindow == null)
+            if (targetPanel == null)
             {
                 Log.Error("TargetPanel not found.");
                 return;
@@ -57,7 +57,7 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
             // Any open help or faceplate dialog up the owner chain is closed before the embedded
             // page changes.
             CloseCurrentDB(this.Owner.Owner);
-            targetWindow.EmbeddedNodeNodeId = navigationArgs.NewNodeId;
+            targetPanel.EmbeddedNodeNodeId = navigationArgs.NewNodeId;
 
             //get Owner base path and subtract Model in beginning
             string fullOptixPath = GetOptixPathByNode(this.Owner.Owner, "");
@@ -69,7 +69,7 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
             navigationArgs.Data.Set("OptixPath", fullOptixPath +'.' + endPath);
 
             navigationArgs.NewNodeId = newNodeId;
-            targetWindow.EmbeddedNodeNodeId = newNodeId;
+            targetPanel.EmbeddedNodeNodeId = newNodeId;
             // Storing the new NodeId on the owner means the next press starts from this page.
             Owner.GetVariable("NodeId").Value = newNodeId;
             Log.Debug($"New NodeId { Owner.GetVariable("NodeId").Value.ToString()}");
@@ -88,10 +88,10 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
                 // If in changes the dialog box attribute (Search action for Nav_LBLbyComponent object) 
                 //then the Target Panel is set to the current window. 
                 //This will cover as well the case of drill down inside a dialog box.
-                targetWindow = this.Owner.Owner.Owner as FTOptix.UI.Panel;
+                targetPanel = this.Owner.Owner.Owner as FTOptix.UI.Panel;
             }
 
-            targetWindow.NavigateTo(navigationArgs);
+            targetPanel.NavigateTo(navigationArgs);
     }
     /// <summary>
     /// Builds a dotted path by walking up the owners until the top container or the model root is
@@ -156,8 +156,8 @@ public class raSDK1_NL_NavUsingSuffix_Extension : BaseNetLogic
                     }
                     if(currentDB == "KINETIX_Primer_Integration::raC_4_00_raC_Dvc_K5500_Faceplate" || currentDB == "raC_4_00_raC_Dvc_K5500_Faceplate")
                     {
-                        var Faceplate = item.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Get("Project/UI/DialogBoxes/MainDB_2fK5500_Navigation/Faceplate") as FTOptix.UI.DialogBox;
-                        Faceplate?.Close();
+                        var faceplateNode = item.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Get("Project/UI/DialogBoxes/MainDB_2fK5500_Navigation/Faceplate") as FTOptix.UI.DialogBox;
+                        faceplateNode?.Close();
                     }   
                 }
 

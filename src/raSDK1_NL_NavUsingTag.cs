@@ -24,7 +24,7 @@ public class raSDK1_NL_NavUsingTag : BaseNetLogic
         {
             IUANode targetNode = Owner.Owner;
             
-            string OptixPath = targetNode.GetVariable("Browsename").Value;
+            string endPath = targetNode.GetVariable("Browsename").Value;
             
             // Ensure inputNode is of DataDisplayVkb type
             
@@ -47,21 +47,21 @@ public class raSDK1_NL_NavUsingTag : BaseNetLogic
                 navigationArgs.NewNodeId = Owner.GetVariable("NodeId").Value;
 
                 // Determine the target window and panel
-                var target2 = dataDisplayVkb.GetVariable("TargetWindow").Value;
+                var targetWindowValue = dataDisplayVkb.GetVariable("TargetWindow").Value;
 
                 // A null TargetWindow means the panel is looked up beside the DataDisplayVkb
                 // instead of beneath it.
-                var targetWindow = target2 == null ?
+                var targetPanel = targetWindowValue == null ?
                     dataDisplayVkb.Owner.Get<FTOptix.UI.Panel>("TargetPanel") :
                     dataDisplayVkb.Get<FTOptix.UI.Panel>("TargetPanel");
 
-                if (targetWindow == null)
+                if (targetPanel == null)
                 {
                     Log.Error("TargetPanel not found.");
                     return;
                 }
-                Log.Debug(targetWindow.BrowsePath);
-                Log.Debug($"NodeId how the nav works {targetWindow.EmbeddedNodeNodeId}");
+                Log.Debug(targetPanel.BrowsePath);
+                Log.Debug($"NodeId how the nav works {targetPanel.EmbeddedNodeNodeId}");
                 Log.Debug("NewID from tag" + newNodeId);
                 Log.Debug("nav owner " + Owner);
                 // Open help or faceplate dialogs are closed before the page changes, just as in
@@ -71,10 +71,10 @@ public class raSDK1_NL_NavUsingTag : BaseNetLogic
                 navigationArgs.NewNodeId = newNodeId;
                 // The embedded node is set from the stored NodeId, so it matches what was just
                 // written at 253.
-                targetWindow.EmbeddedNodeNodeId = Owner.GetVariable("NodeId").Value;
+                targetPanel.EmbeddedNodeNodeId = Owner.GetVariable("NodeId").Value;
 
                 // Navigate to the new NodeId
-                targetWindow.NavigateTo(navigationArgs);
+                targetPanel.NavigateTo(navigationArgs);
         }
     #endregion
     /// <summary>
@@ -118,8 +118,8 @@ public class raSDK1_NL_NavUsingTag : BaseNetLogic
                     }
                     if(currentDB == "KINETIX_Primer_Integration::raC_4_00_raC_Dvc_K5500_Faceplate" || currentDB == "raC_4_00_raC_Dvc_K5500_Faceplate")
                     {
-                        var Faceplate = item.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Get("Project/UI/DialogBoxes/MainDB_2fK5500_Navigation/Faceplate") as FTOptix.UI.DialogBox;
-                        Faceplate?.Close();
+                        var faceplateNode = item.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Owner?.Get("Project/UI/DialogBoxes/MainDB_2fK5500_Navigation/Faceplate") as FTOptix.UI.DialogBox;
+                        faceplateNode?.Close();
                     }   
                 }
 

@@ -70,7 +70,7 @@ public class raSDK1_NL_NavUsingTag : BaseNetLogic
                 Owner.GetVariable("NodeId").Value = newNodeId;
                 navigationArgs.NewNodeId = newNodeId;
                 // The embedded node is set from the stored NodeId, so it matches what was just
-                // written at 253.
+                // written.
                 targetPanel.EmbeddedNodeNodeId = Owner.GetVariable("NodeId").Value;
 
                 // Navigate to the new NodeId
